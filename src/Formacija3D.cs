@@ -557,8 +557,7 @@ namespace SpaceInvaders
         }
 
         /// <summary>
-        /// Runs one movement step; pot 5 and 6 lead to empty methods, so such a wave stays where it
-        /// is.
+        /// Runs one movement step.
         /// </summary>
         public void Update()
         {
@@ -721,18 +720,32 @@ namespace SpaceInvaders
         }
 
         /// <summary>
-        /// Empty, so Update leaves a pot 5 wave unmoved.
+        /// Moves the whole wave forward, as the other paths do before they split it; layout 21
+        /// gives it no points to head for.
         /// </summary>
         public void Pot5()
         {
+            for (int i = 0; i < nasprotniki.Count(); i++)
+            {
+                nasprotniki[i].pozicija.Z += hitrost.Z;
+            }
         }
 
         /// <summary>
-        /// Empty like Pot5, so a pot 6 wave also stays where it is.
+        /// Moves each enemy of layout 22 toward its own point, lokacije[vpoziciji], by the wave's
+        /// forward step of hitrost.Z, so the wave bursts apart past the ship.
         /// </summary>
         public void Pot6()
         {
-
+            for (int i = 0; i < nasprotniki.Count(); i++)
+            {
+                Vector3 smer = lokacije[nasprotniki[i].vpoziciji] - nasprotniki[i].pozicija;
+                if (smer.Length() > hitrost.Z)
+                {
+                    smer = Vector3.Normalize(smer) * hitrost.Z;
+                }
+                nasprotniki[i].pozicija += smer;
+            }
         }
     }
 }

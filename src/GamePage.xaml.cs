@@ -109,7 +109,8 @@ namespace SpaceInvaders
         /// </summary>
         bool nadaljuj = true;
         /// <summary>
-        /// Compared with 10 to start the carrier, and set back to 0 when it equals 100.
+        /// Counts formations cleared outside a carrier fight: at 10 the carrier starts, and at 100
+        /// it is set back to 0.
         /// </summary>
         int counter = 1;
 
@@ -457,6 +458,7 @@ namespace SpaceInvaders
 
                             if (boss == false)
                             {
+                                counter++;
                                 // The carrier starts only while no carrier is active and counter
                                 // equals 10. It sets nadaljuj to false so the wave list stays
                                 // where it is until the carrier dies.
@@ -512,7 +514,7 @@ namespace SpaceInvaders
                             // Escorts spawn only after the carrier's Z passes 0 and only when the
                             // previous formation is empty, so at most one escort formation is live
                             // at a time.
-                            if (bosek.pozicija.Z > 0)
+                            if (bosek.pozicija.Z < 0)
                             {
                                 if (formacija.nasprotniki.Count == 0)
                                 {
@@ -885,7 +887,6 @@ namespace SpaceInvaders
 
                                 metekBosa.nastaviHitrost(hitrost);
                                 metekBosa.zacetnaPozicija(mali.pozicija);
-                                listMetkov.Add(metekBosa);
                                 listMetkov.Add(metekBosa);
 
 

@@ -1,0 +1,95 @@
+/*
+ * Stand-in for the Silverlight types of Windows Phone that the pages call: Application,
+ * RoutedEventArgs and the navigation service. The phone is not rebuilt; Navigate turns "/Name.xaml"
+ * into the page class that the embedded XAML names in x:Class, as the phone's frame does. The
+ * namespaces at the end are only imported by the files.
+ */
+using System;
+using System.Reflection;
+using System.Xml.Linq;
+using Microsoft.Phone.Controls;
+
+namespace System.Windows
+{
+    public class Application
+    {
+        public static Application Current { get; private set; }
+
+        public Application()
+        {
+            Current = this;
+        }
+    }
+
+    public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
+
+    public class RoutedEventArgs : EventArgs
+    {
+    }
+
+    public class ExceptionRoutedEventArgs : RoutedEventArgs
+    {
+    }
+}
+
+namespace System.Windows.Navigation
+{
+    public class NavigationEventArgs : EventArgs
+    {
+        public NavigationEventArgs(object content, Uri uri)
+        {
+            Content = content;
+            Uri = uri;
+        }
+
+        public object Content { get; private set; }
+        public Uri Uri { get; private set; }
+    }
+
+    public sealed class NavigationService
+    {
+        /// <summary>
+        /// The page shown now.
+        /// </summary>
+        public object Content { get; private set; }
+
+        /// <summary>
+        /// The page shown now gets OnNavigatedFrom, then the page that source names is created
+        /// and gets OnNavigatedTo.
+        /// </summary>
+        public bool Navigate(Uri source)
+        {
+            Assembly app = Application.Current.GetType().Assembly;
+            XDocument xaml = PhoneApplicationPage.ReadXaml(app, source.OriginalString.TrimStart('/'));
+            if (xaml == null)
+                throw new InvalidOperationException("No page at " + source);
+
+            PhoneApplicationPage from = Content as PhoneApplicationPage;
+            if (from != null)
+                from.NavigatedFrom(new NavigationEventArgs(from, source));
+
+            Type type = app.GetType((string)xaml.Root.Attribute(PhoneApplicationPage.Xaml + "Class"), true);
+            PhoneApplicationPage page = (PhoneApplicationPage)Activator.CreateInstance(type);
+            page.NavigationService = this;
+            Content = page;
+            page.NavigatedTo(new NavigationEventArgs(page, source));
+            return true;
+        }
+    }
+}
+
+namespace System.Windows.Controls
+{
+}
+
+namespace System.Windows.Documents
+{
+}
+
+namespace System.Windows.Ink
+{
+}
+
+namespace System.Windows.Media.Animation
+{
+}
