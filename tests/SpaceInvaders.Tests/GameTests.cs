@@ -165,6 +165,18 @@ namespace SpaceInvaders.Tests
             });
         }
 
+        /// <summary>
+        /// A game at level 2 whose waves are spent, so that it has gone to the mini-boss.
+        /// </summary>
+        GamePage MiniBossGame()
+        {
+            GamePage game = StartGame();
+            Updates(1);
+            Set(game, "level", 2);
+            SpendWaves(game);
+            return game;
+        }
+
         [Fact]
         public void ASpentOddLevelPausesThenBuildsTheNextLevelsWaves()
         {
@@ -191,10 +203,7 @@ namespace SpaceInvaders.Tests
         {
             OnPhone(() =>
             {
-                GamePage game = StartGame();
-                Updates(1);
-                Set(game, "level", 2);
-                SpendWaves(game);
+                GamePage game = MiniBossGame();
                 Assert.True(Get<bool>(game, "bossStage"));
                 Boss3D mali = Get<Boss3D>(game, "mali");
                 Updates(1);
@@ -215,10 +224,7 @@ namespace SpaceInvaders.Tests
         {
             OnPhone(() =>
             {
-                GamePage game = StartGame();
-                Updates(1);
-                Set(game, "level", 2);
-                SpendWaves(game);
+                GamePage game = MiniBossGame();
                 List<Metki3D> metki = Get<List<Metki3D>>(game, "listMetkov");
                 int updates = 0;
                 while (metki.Count == 0 && updates++ < 40)

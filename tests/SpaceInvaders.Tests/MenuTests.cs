@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Xunit;
 
@@ -44,8 +43,7 @@ namespace SpaceInvaders.Tests
         {
             OnPhone(() =>
             {
-                Phone.Navigation.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
-                Click("Pomoč");
+                FromMenu("Pomoč");
 
                 Assert.IsType<Pomoc>(Page);
                 string[] shown = Phone.Screen().Select(s => s.Text.Replace('\n', ' ')).ToArray();
@@ -62,8 +60,7 @@ namespace SpaceInvaders.Tests
         {
             OnPhone(() =>
             {
-                Phone.Navigation.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
-                Click("Nastavitve");
+                FromMenu("Nastavitve");
 
                 Assert.IsType<Nastavitve>(Page);
                 Assert.Equal("nastavitve", Phone.Screen().Single().Text);
@@ -75,10 +72,8 @@ namespace SpaceInvaders.Tests
         {
             OnPhone(() =>
             {
-                Phone.Navigation.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
                 Assert.False(Phone.AppEnded);
-
-                Click("Izhod");
+                FromMenu("Izhod");
                 Assert.True(Phone.AppEnded);
             });
         }

@@ -118,10 +118,18 @@ namespace SpaceInvaders.Tests
                 Phone.Step(Interval, mouse, new KeyboardState(keys));
         }
 
-        protected GamePage StartGame()
+        /// <summary>
+        /// Goes back to the main menu and presses one of its buttons.
+        /// </summary>
+        protected void FromMenu(string caption)
         {
             Phone.Navigation.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
-            Click("Začni");
+            Click(caption);
+        }
+
+        protected GamePage StartGame()
+        {
+            FromMenu("Začni");
             return (GamePage)Page;
         }
 
