@@ -36,14 +36,6 @@ namespace System.Windows.Navigation
 {
     public class NavigationEventArgs : EventArgs
     {
-        public NavigationEventArgs(object content, Uri uri)
-        {
-            Content = content;
-            Uri = uri;
-        }
-
-        public object Content { get; private set; }
-        public Uri Uri { get; private set; }
     }
 
     public sealed class NavigationService
@@ -66,13 +58,13 @@ namespace System.Windows.Navigation
 
             PhoneApplicationPage from = Content as PhoneApplicationPage;
             if (from != null)
-                from.NavigatedFrom(new NavigationEventArgs(from, source));
+                from.NavigatedFrom(new NavigationEventArgs());
 
             Type type = app.GetType((string)xaml.Root.Attribute(PhoneApplicationPage.Xaml + "Class"), true);
             PhoneApplicationPage page = (PhoneApplicationPage)Activator.CreateInstance(type);
             page.NavigationService = this;
             Content = page;
-            page.NavigatedTo(new NavigationEventArgs(page, source));
+            page.NavigatedTo(new NavigationEventArgs());
             return true;
         }
     }
