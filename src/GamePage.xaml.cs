@@ -820,8 +820,8 @@ namespace SpaceInvaders
                                 bossStage = false;
                                 // During the pause the banner is shown while the shared countdown
                                 // drops 10 ms per update. Only when it reaches zero does level
-                                // rise and a new wave list get built, which the next update starts
-                                // fighting.
+                                // rise and a new wave list get built, with the live formation
+                                // built from its front, which the next update starts fighting.
                                 naslednjiLevelCas = naslednjiLevelCas.Subtract(TimeSpan.FromSeconds(0.01f));
                                 narisiLevel = true;
                                 if (naslednjiLevelCas.TotalMilliseconds <= 0)
@@ -829,6 +829,7 @@ namespace SpaceInvaders
                                     level++;
                                     naslednjiLevelCas = TimeSpan.FromSeconds(1.5f);
                                     ustvariVal(level);
+                                    formacija = new Formacija3D(tempNasprotniki, wave[0].pot, wave[0].nasprotniki.Count, wave[0].tip, wave[0].formacija);
 
                                 }
                             }

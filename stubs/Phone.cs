@@ -4,7 +4,8 @@
  * part. Out of sharing mode it shows the page's TextBlocks and Buttons and turns a click on a
  * Button into its Click; in sharing mode it runs the started GameTimers' Draw. Each frame it runs
  * the timers' Update, gives the mouse to XNA as touch and the Left and Right keys to the
- * accelerometer as tilt. When the app calls Exit on an XNA Game, the phone ends the app.
+ * accelerometer as tilt. Escape is the phone's Back key: it goes back to the page before, or ends
+ * the app on the first page. When the app calls Exit on an XNA Game, the phone ends the app.
  */
 using System;
 using System.Collections.Generic;
@@ -60,6 +61,7 @@ namespace PhoneStandIn
         SpriteFont font;
         Texture2D pixel;
         MouseState lastMouse;
+        KeyboardState lastKeys;
 
         public Phone()
         {
@@ -137,6 +139,15 @@ namespace PhoneStandIn
                         break;
                     }
                 }
+            }
+
+            bool back = keys.IsKeyDown(Keys.Escape) && !lastKeys.IsKeyDown(Keys.Escape);
+            lastKeys = keys;
+            if (back && !Navigation.GoBack())
+            {
+                AppEnded = true;
+                Exit();
+                return;
             }
 
             GameTimer.RunUpdates(elapsed);

@@ -1,10 +1,12 @@
 /*
  * Stand-in for the Silverlight types of Windows Phone that the pages call: Application,
  * RoutedEventArgs and the navigation service. The phone is not rebuilt; Navigate turns "/Name.xaml"
- * into the page class that the embedded XAML names in x:Class, as the phone's frame does. The
- * namespaces at the end are only imported by the files.
+ * into the page class that the embedded XAML names in x:Class, as the phone's frame does, and
+ * keeps the pages shown in order for the Back key. The namespaces at the end are only imported by
+ * the files.
  */
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Xml.Linq;
 using Microsoft.Phone.Controls;
@@ -41,9 +43,14 @@ namespace System.Windows.Navigation
     public sealed class NavigationService
     {
         /// <summary>
+        /// The pages shown, in order; the last is the page shown now.
+        /// </summary>
+        readonly List<PhoneApplicationPage> shown = new List<PhoneApplicationPage>();
+
+        /// <summary>
         /// The page shown now.
         /// </summary>
-        public object Content { get; private set; }
+        public object Content { get { return shown.Count == 0 ? null : shown[shown.Count - 1]; } }
 
         /// <summary>
         /// The page shown now gets OnNavigatedFrom, then the page that source names is created
@@ -63,8 +70,23 @@ namespace System.Windows.Navigation
             Type type = app.GetType((string)xaml.Root.Attribute(PhoneApplicationPage.Xaml + "Class"), true);
             PhoneApplicationPage page = (PhoneApplicationPage)Activator.CreateInstance(type);
             page.NavigationService = this;
-            Content = page;
+            shown.Add(page);
             page.NavigatedTo(new NavigationEventArgs());
+            return true;
+        }
+
+        /// <summary>
+        /// The phone's Back key: the page shown now gets OnNavigatedFrom and the page before it is
+        /// shown again and gets OnNavigatedTo. False, with nothing done, when no page is before it.
+        /// </summary>
+        public bool GoBack()
+        {
+            if (shown.Count < 2)
+                return false;
+            PhoneApplicationPage from = (PhoneApplicationPage)Content;
+            from.NavigatedFrom(new NavigationEventArgs());
+            shown.RemoveAt(shown.Count - 1);
+            ((PhoneApplicationPage)Content).NavigatedTo(new NavigationEventArgs());
             return true;
         }
     }

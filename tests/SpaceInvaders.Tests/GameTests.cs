@@ -194,7 +194,15 @@ namespace SpaceInvaders.Tests
                     Updates(1);
                 Assert.Equal(2, Get<int>(game, "level"));
                 Assert.InRange(updates, 140, 160);
-                Assert.NotEmpty(Get<List<Formacija3D>>(game, "wave"));
+                List<Formacija3D> wave = Get<List<Formacija3D>>(game, "wave");
+                int built = wave.Count;
+                int counter = Get<int>(game, "counter");
+                Updates(1);
+                Assert.Equal(built, wave.Count);
+                Assert.Equal(counter, Get<int>(game, "counter"));
+                Formacija3D formacija = Get<Formacija3D>(game, "formacija");
+                Assert.NotEmpty(formacija.nasprotniki);
+                Assert.Equal((wave[0].pot, wave[0].formacija), (formacija.pot, formacija.formacija));
             });
         }
 
