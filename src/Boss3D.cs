@@ -54,7 +54,7 @@ namespace SpaceInvaders
 
         /// <summary>
         /// While true, each type 0 update shifts hitrost.X by 0.03 against the current direction
-        /// until one of the ±0.05 clamps clears it. A hit also sets it.
+        /// until one of the ±0.05 clamps or the walls at X = ±2 clear it. A hit also sets it.
         /// </summary>
         public bool spremeniSmer = false;
         public bool desno = true;
@@ -196,15 +196,19 @@ namespace SpaceInvaders
                     }
 
 
-                    // At X = ±2 the speed flips to ±0.05, while desno and spremeniSmer keep their
-                    // values.
+                    // At X = ±2 the speed flips to ±0.05, and desno and spremeniSmer are set as the
+                    // clamps above set them, so the next swerve eases against the new direction.
                     if (pozicija.X > 2)
                     {
+                        desno = false;
+                        spremeniSmer = false;
                         hitrost.X = -0.05f;
                     }
 
                     if (pozicija.X < -2)
                     {
+                        desno = true;
+                        spremeniSmer = false;
                         hitrost.X = 0.05f;
                     }
                     
@@ -278,8 +282,10 @@ namespace SpaceInvaders
                             }
 
                             // The bullet is removed and the mesh loop is left at once, since
-                            // listMetkov[j] now names a different bullet or is out of range.
+                            // listMetkov[j] now names a different bullet or is out of range; j
+                            // steps back so that bullet is tested too.
                             ladja.listMetkov.RemoveAt(j);
+                            j--;
                             break;
                         }
                     }
@@ -330,6 +336,7 @@ namespace SpaceInvaders
                             }
 
                             listMetkov.RemoveAt(j);
+                            j--;
                             break;
                         }
                     }

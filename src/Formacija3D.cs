@@ -81,10 +81,16 @@ namespace SpaceInvaders
             {
                 desniRob = true;
             }
-            // Next(-8, 8) gives -8 to 7, so after the division by 100 the sideways speed is -0.08
-            // to 0.07 per update; 0 is possible, and then Pot1 and Pot3 have no sideways motion.
+            // Next(-8, 8) gives -8 to 7, so after the division by 100 the sideways speed is at
+            // most 0.08 per update; 0 is possible, and then Pot1 and Pot3 have no sideways motion.
             hitrost.X = new Random().Next(-8, 8);
             hitrost.X = hitrost.X / 100;
+            // The sideways speed takes the sign of the edge Pot1 tests first, so the wave heads
+            // for that edge.
+            if (desniRob != (hitrost.X > 0))
+            {
+                hitrost.X *= -1;
+            }
             hitrost.Y = 0;
             // Forward step of 0.1 per update; starting at Z -20, the wave needs 100 updates to
             // reach Z -10.

@@ -269,7 +269,9 @@ namespace SpaceInvaders
 
 
 
-            // Templates are added in type order 1 to 7, and each one gets the same two sounds.
+            // Templates are added in type order 1 to 7, and each one gets the same two sounds; the
+            // list is emptied first, since a page shown again comes here again.
+            tempNasprotniki.Clear();
             tempNasprotniki.Add(new Nasprotniki3D(modelOsnovni, 1));
             tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
             tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
@@ -407,8 +409,17 @@ namespace SpaceInvaders
 
         protected void zacetekIgre(int level)
         {
-            // Setting igranje lets OnUpdate and OnDraw run the game logic.
+            // Setting igranje lets OnUpdate and OnDraw run the game logic. A page shown again after
+            // a game over starts over too: its level, game-over flag and boss state are set back.
             igranje = true;
+            this.level = level;
+            konecIgre = false;
+            bossStage = false;
+            boss = false;
+            nadaljuj = true;
+            counter = 1;
+            bossIz = 1;
+            bossSpawn = 0;
 
             ladja.pozicija = new Vector3(0, 0, 0);
 
@@ -764,6 +775,7 @@ namespace SpaceInvaders
                                 if (formacija.nasprotniki[i].pozicija.X > 5 || formacija.nasprotniki[i].pozicija.X < -5 || formacija.nasprotniki[i].pozicija.Z > 0 || formacija.nasprotniki[i].pozicija.Z < -70)
                                 {
                                     formacija.nasprotniki.RemoveAt(i);
+                                    i--;
                                 }
                             }
 
@@ -850,15 +862,18 @@ namespace SpaceInvaders
 
                         mali.ladja = ladja;
                         mali.update();
-                        // When the mini-boss is destroyed, level rises and bullets are cleared.
-                        // The rest of this update still runs, and the next update returns to the
-                        // wave path, where the empty wave list leads to the level-end branch.
+                        // When the mini-boss is destroyed, level rises, bullets are cleared and the
+                        // new level's waves are built, with the live formation built from their
+                        // front. The rest of this update still runs, and the next update returns
+                        // to the wave path and fights them.
                         if (mali.Hp <= 0)
                         {
                             bossStage = false;
                             level++;
                             listMetkov.Clear();
                             ladja.listMetkov.Clear();
+                            ustvariVal(level);
+                            formacija = new Formacija3D(tempNasprotniki, wave[0].pot, wave[0].nasprotniki.Count, wave[0].tip, wave[0].formacija);
                         }
 
                         // Firing, bullet movement and the hit check all wait until mali.postavljen

@@ -228,8 +228,10 @@ namespace SpaceInvaders
                      }
                      if (!nadaljuj)
                      {
-                         // Reset so the next enemy is checked normally.
+                         // Reset so the next enemy is checked normally, and j steps back so the
+                         // enemy that moved into slot j is that next one.
                          nadaljuj = true;
+                         j--;
                          break;
                      }
                  }

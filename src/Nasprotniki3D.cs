@@ -210,8 +210,9 @@ namespace SpaceInvaders
                             }
 
                             // After RemoveAt, index j names another bullet or none, so the mesh
-                            // loop is left at once.
+                            // loop is left at once and j steps back to test that bullet too.
                             listMetkov.RemoveAt(j);
+                            j--;
                             break;
                         }
 
@@ -221,6 +222,7 @@ namespace SpaceInvaders
                         if (listMetkov[j].pozicija.Z > 0 || listMetkov[j].pozicija.Z < -60)
                         {
                             listMetkov.RemoveAt(j);
+                            j--;
                             break;
                         }
                     }
@@ -258,6 +260,7 @@ namespace SpaceInvaders
                                 ladja.Hp = 100;
                             }
 
+                            j--;
                             break;
                         }
                     }

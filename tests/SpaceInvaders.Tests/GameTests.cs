@@ -151,6 +151,7 @@ namespace SpaceInvaders.Tests
             OnPhone(() =>
             {
                 GamePage game = StillGame();
+                Set(game, "level", 2);
                 Get<Ladja3D>(game, "ladja").zivljenje = 0;
 
                 Updates(1);
@@ -162,6 +163,13 @@ namespace SpaceInvaders.Tests
                     Updates(1);
                 Assert.IsType<MainPage>(Page);
                 Assert.InRange(updates, 140, 160);
+
+                // Back on the game page, a new game starts at level 1.
+                Updates(1, default(MouseState), Keys.Escape);
+                Assert.Same(game, Page);
+                Assert.False(Get<bool>(game, "konecIgre"));
+                Assert.Equal(1, Get<int>(game, "level"));
+                Assert.Equal(7, Get<List<Nasprotniki3D>>(game, "tempNasprotniki").Count);
             });
         }
 
@@ -224,6 +232,12 @@ namespace SpaceInvaders.Tests
                 Assert.Equal(3, Get<int>(game, "level"));
                 Assert.False(Get<bool>(game, "bossStage"));
                 Assert.Equal(5000, ladja.tocke);
+
+                // The next update fights level 3's waves.
+                Updates(1);
+                Assert.Equal(3, Get<int>(game, "level"));
+                Assert.NotEmpty(Get<List<Formacija3D>>(game, "wave"));
+                Assert.NotEmpty(Get<Formacija3D>(game, "formacija").nasprotniki);
             });
         }
 

@@ -39,6 +39,17 @@ namespace SpaceInvaders.Tests
         {
             OnPhone(() =>
             {
+                // Whatever start and speed a new wave draws, it stays between the edges.
+                for (int n = 0; n < 20; n++)
+                {
+                    Formacija3D val = new Formacija3D(Templates(), 1, 3, 1, 2);
+                    for (int update = 0; update < 400; update++)
+                    {
+                        val.Update();
+                        Assert.InRange(val.nasprotniki[0].pozicija.X, -2.2f, 2f);
+                    }
+                }
+
                 // Layout 2 is a row of three, 0.6 apart.
                 Formacija3D formacija = new Formacija3D(Templates(), 1, 3, 1, 2);
                 SetSpeed(formacija, new Vector3(0.05f, 0, 0.1f));
