@@ -175,14 +175,14 @@ namespace SpaceInvaders
 
             bulletList.RemoveAll(o => o.active == false || o.pos.Y + o.activeFrame.Height < 0);
 
-            //checks how many ms have passed since game start
+            //checks how many ms have passed since the tank last swapped its frame
             elapsed += (float)gameTime.ElapsedGameTime.TotalMilliseconds;
             //checks how many second this game has run
             elapsedSecs += gameTime.ElapsedGameTime.TotalSeconds;
 
 
             //checks if tank is moving
-            tankPos=isTankMoving(tank, elapsed, tankPos, graphics, gameOver, engineLoopInst, gameTime);
+            tankPos=isTankMoving(tank, ref elapsed, tankPos, graphics, gameOver, engineLoopInst, gameTime);
 
             //loops through every invader to test wether they need to be swapped to their other frame
             swapInvaderFrame(invaderSquadList, gameTime);
@@ -277,7 +277,7 @@ namespace SpaceInvaders
                         {
                             foreach (InvaderClass invader in squad.members)
                             {
-                                if ((invader.pos.Y + invader.activeFrame.Height >= b.pos.Y) && invader.pos.Y <= b.pos.Y)
+                                if (invader.active && b.active && (invader.pos.Y + invader.activeFrame.Height >= b.pos.Y) && invader.pos.Y <= b.pos.Y)
                                 {
                                     if ((b.pos.X >= invader.pos.X && b.pos.X <= invader.pos.X + invader.activeFrame.Width) ||
                                         (b.pos.X + b.activeFrame.Width >= invader.pos.X && b.pos.X + b.activeFrame.Width <=
@@ -287,9 +287,7 @@ namespace SpaceInvaders
                                         invader.hits = invader.hits + 1;
                                         b.active = false;
                                         b.collision = true;
-                                        SoundEffectInstance bloop1 = bloop.CreateInstance();
-                                        bloop1.Volume = 0.03f;
-                                        bloop1.Play();
+                                        bloop.Play(0.03f, 0f, 0f);
                                     }
                                 }
 
@@ -316,9 +314,7 @@ namespace SpaceInvaders
             b.pos = new Vector2(tankPos.X + tank.activeFrame.Width / 2 - b.activeFrame.Width / 2, tankPos.Y);
 
 
-            SoundEffectInstance firecannon = fireCannon.CreateInstance();
-            firecannon.Volume = 0.01f;
-            firecannon.Play();
+            fireCannon.Play(0.01f, 0f, 0f);
 
             //adds the bullet to a list
             bulletList.Add(b);
@@ -420,7 +416,7 @@ namespace SpaceInvaders
         }
 
         //checks if the left or right arrows keys were pressed and moves the tank accordingly
-        private static Rectangle isTankMoving(TankClass tank, float elapsed, Rectangle tankPos, GraphicsDeviceManager graphics, bool gameOver, SoundEffectInstance engineLoopInst, GameTime gameTime)
+        private static Rectangle isTankMoving(TankClass tank, ref float elapsed, Rectangle tankPos, GraphicsDeviceManager graphics, bool gameOver, SoundEffectInstance engineLoopInst, GameTime gameTime)
         {
             if (Keyboard.GetState().IsKeyDown(Keys.Right) && tankPos.X + tank.activeFrame.Width < graphics.GraphicsDevice.Viewport.Width && !gameOver)
             {

@@ -18,7 +18,7 @@ namespace SpaceInvaders
         public bool active { get; set; }
         public int hits { get; set; }
         public float elapsed { get; set; }
-        public float delay { get { return 300; } set { delay = 300; } }
+        public float delay { get; set; } = 300;
         public int squadNumber { get; set; }
 
     }
