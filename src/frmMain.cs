@@ -107,8 +107,9 @@ namespace SpaceInvaders
         private void timer1_Tick(object sender, EventArgs e)
         {
             // All forty boxes move on each 300 ms tick, hidden ones included, so the grid keeps
-            // its shape as aliens are shot.
-            for (int i=0; i < theGame.Length; i++)
+            // its shape as aliens are shot. A loss in AlienMove stops timer1, and the rest of the
+            // boxes are then left where the loss or Restart put them.
+            for (int i=0; i < theGame.Length && timer1.Enabled; i++)
                 AlienMove(i);
         }
 
@@ -221,11 +222,12 @@ namespace SpaceInvaders
         //provides visual to pause game
         private void picPause_Click(object sender, EventArgs e)
         {
-            // Only the alien and ship timers stop here; the bullet timers are not touched. pause =
-            // 1 blocks new key presses.
+            // The alien, ship and both shot timers stop here. pause = 1 blocks new key presses.
             timer1.Enabled = false;
             timerMove.Enabled = false;
             timerMoveLeft.Enabled = false;
+            timerBullet.Enabled = false;
+            enemyBulletTimer.Enabled = false;
             pause = 1;
 
             lblContinue.Visible = true;
@@ -242,8 +244,11 @@ namespace SpaceInvaders
         //resumes the game from its pause state
         private void lblContinue_Click(object sender, EventArgs e)
         {
-            // Resumes alien movement directly rather than going through the round banner.
+            // Resumes alien movement directly rather than going through the round banner, and the
+            // shots that were in flight.
             timer1.Enabled = true;
+            timerBullet.Enabled = picBullet.Visible;
+            enemyBulletTimer.Enabled = enemyAttack == 1;
             pause = 0;
 
             lblContinue.Visible = false;
@@ -330,11 +335,11 @@ namespace SpaceInvaders
             theGame[position].Left = theGame[position].Left + move;
 
             //if any enemy gets to the same level as PlayerShip, game ends and restart conditions are presented
-            if (theGame[position].Image != null && theGame[position].Top + 45 >= picShip.Top)
+            if (theGame[position].Image != null && theGame[position].Visible == true && theGame[position].Top + 45 >= picShip.Top)
             {
-                // Triggers when an alien's bottom (Top + 45) reaches the ship's Top. The test uses
-                // Image rather than Visible, so shot aliens count too. The bottom row starts at
-                // 168 and must reach 466 against a ship at 511, which six drops of 51 do (474).
+                // Triggers when a visible alien's bottom (Top + 45) reaches the ship's Top, so shot
+                // aliens do not count. The bottom row starts at 168 and must reach 466 against a
+                // ship at 511, which six drops of 51 do (474).
                 timer1.Enabled = false;
                 timerMove.Enabled = false;
                 timerMoveLeft.Enabled = false;
@@ -353,7 +358,7 @@ namespace SpaceInvaders
             }
             //this will control random attacks against the player during the game
 
-            if (theGame[position].Image != null && randomShot == 10 && enemyAttack == 0)
+            if (theGame[position].Image != null && theGame[position].Visible == true && randomShot == 10 && enemyAttack == 0)
             {
                 // The shot appears near the firing alien's lower left. enemyAttack = 1 stops any
                 // other alien firing until the shot leaves the form or hits.
@@ -405,9 +410,14 @@ namespace SpaceInvaders
                 }
             }
 
-            // The shot flag and kill count return to zero so the new wave can fire and be cleared.
-            // move is left as it was.
+            // The shot flag and kill count return to zero so the new wave can fire and be cleared,
+            // and shots still in flight are taken off. move is left as it was.
             enemyAttack = 0;
+            enemyBulletTimer.Enabled = false;
+            picEnemyShot.Visible = false;
+            timerBullet.Enabled = false;
+            picBullet.Visible = false;
+            picBullet.Top = picShip.Top;
             killed = 0;
             lblRoundNumber.Text = "Round " + roundNumber;
             lblRoundNumber.Visible = true;
