@@ -54,7 +54,7 @@ namespace spaceinvaders
         string[,] invaderalive;
         string direction = "RIGHT";
         string bulletvisible = "NO";
-        string bonusvisible = "NO";
+        string bonusvisible = "YES";
         int rows = 5;
         int cols = 10;
         int f = 0;
@@ -79,6 +79,7 @@ namespace spaceinvaders
         bool istruzion = false;
         string enemybulletvisible = "NO";
         TimeSpan ora;
+        KeyboardState tastieraPrecedente;
 
         Song backgroundMusic;
         private string time;
@@ -265,13 +266,16 @@ namespace spaceinvaders
         {
            
 
-            if (num == 1)
+            if (num == 1 && File.Exists("spaceinvaders.txt"))
             {
                 Process myProcess = new Process();
                 myProcess.EnableRaisingEvents = false;
 
+                //il file si apre col programma del sistema, come faceva .NET Framework
+                myProcess.StartInfo.UseShellExecute = true;
                 myProcess.StartInfo.FileName = "spaceinvaders.txt";
                myProcess.Start();
+                myProcess.Dispose();
 
             }
 
@@ -279,8 +283,8 @@ namespace spaceinvaders
            
             for (int i = 0; i < 3; i++)
             {
-                int x = 0;
-                int y = 0;
+                int x = i;
+                int y = i;
                 int m = random.Next(0, 10);
                 vett[x] = m;
                 int n =random.Next(0, 5);
@@ -338,20 +342,21 @@ namespace spaceinvaders
 
            
 
-           if (Keyboard.GetState(PlayerIndex.One).IsKeyDown(Keys.M))
+           if (Keyboard.GetState(PlayerIndex.One).IsKeyDown(Keys.M) && !tastieraPrecedente.IsKeyDown(Keys.M))
             {
                 if (MediaPlayer.State == MediaState.Paused)
                     MediaPlayer.Resume();
                 else
                 MediaPlayer.Pause();
             }
+           tastieraPrecedente = keyboard;
 
 
            
             int right = GraphicsDevice.Viewport.Width - 0;
             int nonscende = 0;
 
-            if (pause==false && istruzion==false && Start==false) { 
+            if (pause==false && istruzion==false && Start==false && numeroMenu==1 && u>0) { 
 
             for (int i = 0; i < rows; i++)
             {
@@ -373,9 +378,9 @@ namespace spaceinvaders
 
                 for (int i = 0; i < 3; i++)
                 {
-                    int x = 0;
-                    int y = 0;
-                    if (ora.Seconds % 3 == 0)
+                    int x = i;
+                    int y = i;
+                    if (ora.Seconds % 3 == 0 && enemybulletvisible == "NO")
                     {
                         if (invaderalive[vett1[x], vett[y]] == "YES")
                         {
@@ -391,6 +396,8 @@ namespace spaceinvaders
             if (enemybulletvisible == "YES")
                 {
                     rectenemybullet.Y = rectenemybullet.Y + 5;
+                    if (rectenemybullet.Y > GraphicsDevice.Viewport.Height)
+                        enemybulletvisible = "NO";
                 }
 
 
@@ -424,6 +431,10 @@ namespace spaceinvaders
 
 
                             }
+
+                            //invader alla nave: partita persa
+                            if (rectinvader[i, j].Y + rectinvader[i, j].Height > rectship.Y)
+                                u = 0;
                     }
 
                 }
@@ -503,7 +514,7 @@ namespace spaceinvaders
                  
                 
 
-                if (rectship.X + rectship.Width < nonscende)
+                if (rectship.X < nonscende)
                 {
                     rectship.X = nonscende;
 
@@ -516,7 +527,7 @@ namespace spaceinvaders
                 
 
                 //intersezione bullet e bonus
-                if(rectbullet.Intersects(rectbonus) && ora.Seconds>15)
+                if(rectbullet.Intersects(rectbonus) && ora.Seconds>15 && bulletvisible == "YES" && bonusvisible == "YES")
                 {
                     bulletvisible = "NO";
                     bonusvisible = "NO";
@@ -528,6 +539,7 @@ namespace spaceinvaders
                 if (l == 1)
                 {
                     p = p + 1000;
+                    l++;
                 }
 
                 //intersezione bulletEnemy e ship
@@ -1339,7 +1351,7 @@ namespace spaceinvaders
 
                 if (ora.Seconds > 15 && ora.Minutes < 1)
                 {
-                    if (bonusvisible.Equals("NO"))
+                    if (bonusvisible.Equals("YES"))
                        spriteBatch.Draw(bonus, rectbonus, Color.White);
 
 
