@@ -3,8 +3,8 @@
  * assign ladja before the first update and the sounds before any hit, then call update once a
  * frame. The first update moves the boss to its play depth. After that, a tip 0 boss weaves along
  * X and swerves away from ship bullets it sees coming, while tip 1 stays put. Every update ends by
- * testing ladja's bullets against the boss, and poglejCeJeZadeL tests a bullet list the caller
- * supplies against the ship.
+ * testing ladja's bullets against the boss, and poglejCeJeZadetaLadja tests a bullet list the
+ * caller supplies against the ship.
  */
 using System;
 using System.Collections.Generic;
@@ -295,7 +295,7 @@ namespace SpaceInvaders
 
         }
 
-        public void poglejCeJeZadeL(List<Metki3D> listMetkov)
+        public void poglejCeJeZadetaLadja(List<Metki3D> listMetkov)
         {
 
             for (int i = 0; i < this.ladja.ladjaModel.Meshes.Count; i++)
@@ -332,7 +332,7 @@ namespace SpaceInvaders
                                     this.unicenaLadja.Play();
                                 }
 
-                                this.ladja.Hp = 100;
+                                this.ladja.Hp = this.ladja.maxHp;
                             }
 
                             listMetkov.RemoveAt(j);

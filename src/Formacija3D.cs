@@ -666,7 +666,7 @@ namespace SpaceInvaders
             {
                 for (int i = 0; i < nasprotniki.Count(); i++)
                 {
-                    nasprotniki[i].pozicija.Z += (hitrost.Z - 0);
+                    nasprotniki[i].pozicija.Z += hitrost.Z;
                 }
             }
             else
@@ -698,7 +698,7 @@ namespace SpaceInvaders
             {
                 for (int i = 0; i < nasprotniki.Count(); i++)
                 {
-                    nasprotniki[i].pozicija.Z += (hitrost.Z - 0);
+                    nasprotniki[i].pozicija.Z += hitrost.Z;
                 }
             }
             else
@@ -709,17 +709,17 @@ namespace SpaceInvaders
                     // rest only move forward; with one enemy, only the first branch runs.
                     if (i == 0)
                     {
-                        nasprotniki[i].pozicija.X += (hitrost.X + 0);
+                        nasprotniki[i].pozicija.X += hitrost.X;
                         nasprotniki[i].pozicija.Z += hitrost.Z;
                     }
                     else if (i == 1)
                     {
-                        nasprotniki[i].pozicija.X -= (hitrost.X + 0);
+                        nasprotniki[i].pozicija.X -= hitrost.X;
                         nasprotniki[i].pozicija.Z += hitrost.Z;
                     }
                     else
                     {
-                        nasprotniki[i].pozicija.Z += (hitrost.Z - 0);
+                        nasprotniki[i].pozicija.Z += hitrost.Z;
                     }
                 }
             }

@@ -182,11 +182,11 @@ namespace SpaceInvaders
         bool boss;
 
         /// <summary>
-        /// Sounds handed to enemies and bosses; zacasno2 loads the same asset as ladja.boom.
+        /// Sounds handed to enemies and bosses; zadetBossZvok loads the same asset as ladja.boom.
         /// </summary>
-        SoundEffect zacasno;
-        SoundEffect zacasno1;
-        SoundEffect zacasno2;
+        SoundEffect zadetaLadjaZvok;
+        SoundEffect unicenaLadjaZvok;
+        SoundEffect zadetBossZvok;
 
 
         public GamePage()
@@ -258,9 +258,9 @@ namespace SpaceInvaders
             ladja.LadjaZivljenjaSlika = contentManager.Load<Texture2D>("3D//ladja");
 
             ladja.boom = contentManager.Load<SoundEffect>("3D//boom");
-            zacasno = contentManager.Load<SoundEffect>("3D//blast");
-            zacasno1 = contentManager.Load<SoundEffect>("3D//death1");
-            zacasno2 = contentManager.Load<SoundEffect>("3D//boom");
+            zadetaLadjaZvok = contentManager.Load<SoundEffect>("3D//blast");
+            unicenaLadjaZvok = contentManager.Load<SoundEffect>("3D//death1");
+            zadetBossZvok = contentManager.Load<SoundEffect>("3D//boom");
 
 
             pisavaLevel = contentManager.Load<SpriteFont>("3D//levelPisava");
@@ -273,32 +273,32 @@ namespace SpaceInvaders
             // list is emptied first, since a page shown again comes here again.
             tempNasprotniki.Clear();
             tempNasprotniki.Add(new Nasprotniki3D(modelOsnovni, 1));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             tempNasprotniki.Add(new Nasprotniki3D(modelNapadalec, 2));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             tempNasprotniki.Add(new Nasprotniki3D(modelTank, 3));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             tempNasprotniki.Add(new Nasprotniki3D(modelHitri, 4));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             tempNasprotniki.Add(new Nasprotniki3D(modelBomber, 5));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             tempNasprotniki.Add(new Nasprotniki3D(modelScit, 6));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             tempNasprotniki.Add(new Nasprotniki3D(modelKamikaza, 7));
-            tempNasprotniki[tempNasprotniki.Count - 1].boom = zacasno;
-            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = zacasno1;
+            tempNasprotniki[tempNasprotniki.Count - 1].boom = zadetaLadjaZvok;
+            tempNasprotniki[tempNasprotniki.Count - 1].boomLadjaZivljenje = unicenaLadjaZvok;
 
             // Runs before the timer starts, so wave and formacija already exist when OnUpdate and
             // OnDraw first read them.
@@ -347,7 +347,7 @@ namespace SpaceInvaders
             int formacija = 0;
             int pot = 0;
             int tipNasprotnika = 0;
-            int tipPotii = 0;
+            int tipFormacije = 0;
 
             while (nRondel > 0)
             {
@@ -358,18 +358,18 @@ namespace SpaceInvaders
                 {
                     tipNasprotnika = 3;
                 }
-                // Each type fixes pot, tipPotii and the formation index. Type 1 always uses path
-                // 7, formation 16 and pot 2; the other types pick path and formation at random
-                // from their own ranges.
+                // Each type fixes pot, tipFormacije and the formation index. Type 1 always uses
+                // formation type 7, formation 16 and pot 2; the other types pick formation type and
+                // formation at random from their own ranges.
                 if (tipNasprotnika == 1)
                 {
-                    tipPotii = 7;
+                    tipFormacije = 7;
                     formacija = 16;
                     pot = 2;
                 }
                 if (tipNasprotnika == 3)
                 {
-                    tipPotii = 1;
+                    tipFormacije = 1;
                     pot = 1;
                     formacija = random.Next(0, 4);
                 }
@@ -377,26 +377,26 @@ namespace SpaceInvaders
                 {
                     pot = 1;
 
-                    tipPotii = random.Next(0, 6);
+                    tipFormacije = random.Next(0, 6);
                     formacija = random.Next(4, 8);
                 }
                 if (tipNasprotnika == 5)
                 {
                     pot = 1;
 
-                    tipPotii = random.Next(0, 6);
+                    tipFormacije = random.Next(0, 6);
                     formacija = random.Next(8, 13);
                 }
                 if (tipNasprotnika == 6)
                 {
                     pot = 1;
 
-                    tipPotii = random.Next(0, 6);
+                    tipFormacije = random.Next(0, 6);
                     formacija = random.Next(13, 15);
                 }
                 // The descriptor keeps pot, type, path and formation; later code builds the live
                 // formation again from these fields plus its enemy count.
-                wave.Add(new Formacija3D(tempNasprotniki, pot, tipNasprotnika, tipPotii, formacija));
+                wave.Add(new Formacija3D(tempNasprotniki, pot, tipNasprotnika, tipFormacije, formacija));
                 // The cost equals the type number. At level 1 the budget is 6, so draws of 3, 1
                 // and 3 give three formations and end at -1. Every pass costs at least 1 and the
                 // budget starts at 6 or more for level 1 and up, so the loop always ends with at
@@ -430,8 +430,8 @@ namespace SpaceInvaders
             MediaPlayer.Play(introSong);
             MediaPlayer.Volume = 0.2f;
 
-            // Builds the wave list for level 1.
-            ustvariVal(1);
+            // Builds the wave list for the starting level.
+            ustvariVal(level);
 
 
             // The live formation is a new Formacija3D built from the front descriptor, with that
@@ -480,9 +480,9 @@ namespace SpaceInvaders
                                     // Spawn Carriera
 
                                     bosek = new Boss3D(modelCarrier, 1);
-                                    bosek.zadetaLadja = zacasno;
-                                    bosek.zadetBoss = zacasno2;
-                                    bosek.unicenaLadja = zacasno1;
+                                    bosek.zadetaLadja = zadetaLadjaZvok;
+                                    bosek.zadetBoss = zadetBossZvok;
+                                    bosek.unicenaLadja = unicenaLadjaZvok;
                                     nadaljuj = false;
                                 }
 
@@ -821,9 +821,9 @@ namespace SpaceInvaders
 
 
                                     mali = new Boss3D(modelMaliBoss, 0);
-                                    mali.zadetaLadja = zacasno;
-                                    mali.unicenaLadja = zacasno1;
-                                    mali.zadetBoss = zacasno2;
+                                    mali.zadetaLadja = zadetaLadjaZvok;
+                                    mali.unicenaLadja = unicenaLadjaZvok;
+                                    mali.zadetBoss = zadetBossZvok;
 
                                 }
                             }
@@ -967,7 +967,7 @@ namespace SpaceInvaders
                             }
                             // Called last, after all bullets have moved this update, and given the
                             // enemy bullet list.
-                            mali.poglejCeJeZadeL(listMetkov);
+                            mali.poglejCeJeZadetaLadja(listMetkov);
                         }
                     }
                 }

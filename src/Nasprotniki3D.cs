@@ -206,7 +206,7 @@ namespace SpaceInvaders
                                     ladja.zivljenje -= 1;
                                     boomLadjaZivljenje.Play();
                                 }
-                                ladja.Hp = 100;
+                                ladja.Hp = ladja.maxHp;
                             }
 
                             // After RemoveAt, index j names another bullet or none, so the mesh
@@ -257,7 +257,7 @@ namespace SpaceInvaders
                                     ladja.zivljenje -= 1;
                                     boomLadjaZivljenje.Play();
                                 }
-                                ladja.Hp = 100;
+                                ladja.Hp = ladja.maxHp;
                             }
 
                             j--;

@@ -220,7 +220,7 @@ namespace SpaceInvaders.Tests
                 List<Metki3D> streli = new List<Metki3D> { new Metki3D(LoadModel("metek2_export"), 25) };
                 streli[0].zacetnaPozicija(ladja.pozicija);
                 ladja.Hp = 20;
-                carrier.poglejCeJeZadeL(streli);
+                carrier.poglejCeJeZadetaLadja(streli);
                 Assert.Empty(streli);
                 Assert.Equal(2, ladja.zivljenje);
                 Assert.Equal(100, ladja.Hp);
