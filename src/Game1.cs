@@ -202,17 +202,17 @@ namespace SpaceInvaders
                     if (!gameOver)
                     {
 
-                        InvaderSquad q = new InvaderSquad();
+                        InvaderSquad squad = new InvaderSquad();
                         //initializing squad members as a list of the invaderClass
-                        q.members = new List<InvaderClass>();
-                        q = generateInvaderSquad(q, rand, invader1, invader2, graphics);
-                        invaderSquadList.Add(q);
+                        squad.members = new List<InvaderClass>();
+                        squad = generateInvaderSquad(squad, rand, invader1, invader2, graphics);
+                        invaderSquadList.Add(squad);
                         elapsedSecs = 0;
                     }
                 }
             }
 
-            if (backgroundMusicInst.State.ToString() == "Stopped" && !gameOver)
+            if (backgroundMusicInst.State == SoundState.Stopped && !gameOver)
             {
                  
                 musicElapsed += (float)gameTime.ElapsedGameTime.TotalSeconds;
@@ -306,7 +306,7 @@ namespace SpaceInvaders
             b.frame0 = bullet1;
             b.frame1 = bullet2;
             b.activeFrame = b.frame0;
-            b.elapsed = 00;
+            b.elapsed = 0;
             b.delay = 50f;
             b.frameNum = 0;
             b.collision = false;
@@ -337,16 +337,16 @@ namespace SpaceInvaders
             //loop initializes squad memebers
             for (int j = 0; j < squadSize; j++)
             {
-                InvaderClass i = new InvaderClass();
-                i.squadNumber = j;
-                i.frame0 = invader1;
-                i.frame1 = invader2;
-                i.activeFrame = i.frame0;
-                i.active = true;
-                i.hits = 0;
-                i.frameNum = 0;
+                InvaderClass invader = new InvaderClass();
+                invader.squadNumber = j;
+                invader.frame0 = invader1;
+                invader.frame1 = invader2;
+                invader.activeFrame = invader.frame0;
+                invader.active = true;
+                invader.hits = 0;
+                invader.frameNum = 0;
                 
-                squad.members.Add(i);
+                squad.members.Add(invader);
                 squad.distanceFromOrigin = distanceFromOrigin;
                 squad.pos = new Vector2(distanceFromOrigin, 0 - invader1.Height);
             }
@@ -439,7 +439,7 @@ namespace SpaceInvaders
                 //plays the tank engine sound
                 engineLoopInst.Volume = 0.1f;
                 tank.engineElapsed = 0;
-                if (engineLoopInst.State.ToString() != "Playing")
+                if (engineLoopInst.State != SoundState.Playing)
                 {
                     engineLoopInst.Play();
                 }
@@ -516,7 +516,7 @@ namespace SpaceInvaders
                 
                 spriteBatch.Draw(gameOverImage, new Vector2(0, 0), Color.White);
 
-                if(gameOverSynthInst.State.ToString()=="Stopped" && !gameOverPlayed)
+                if(gameOverSynthInst.State==SoundState.Stopped && !gameOverPlayed)
                 {
                     gameOverSynthInst.Volume = 0.3f;
                     gameOverSynthInst.Play();
