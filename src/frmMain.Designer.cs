@@ -2,7 +2,7 @@ namespace SpaceInvaders
 {
     partial class frmMain
     {
-        private System.Windows.Forms.PictureBox[] theGame = new System.Windows.Forms.PictureBox[40];
+        private System.Windows.Forms.PictureBox[] aliens = new System.Windows.Forms.PictureBox[40];
         private System.Random r = new System.Random((int)System.DateTime.Now.Ticks);
 
         private int move = 8;

@@ -3,7 +3,7 @@
  * moves all forty aliens through AlienMove; AlienMove also decides losses and launches the single
  * enemy shot. Key presses switch the ship and bullet timers on and off, and the bullet timer's
  * tick does hit tests, scoring and the win check. All handlers share the form's fields: the
- * theGame array filled on load, the pause flag that gates input, move for the current horizontal
+ * aliens array filled on load, the pause flag that gates input, move for the current horizontal
  * step, and the score, kill and round counters. Restart lays out the grid again and hands control
  * back to the round banner timer.
  */
@@ -28,65 +28,65 @@ namespace SpaceInvaders
             // Index i holds picBox(i+1), so indices 0-9 are the top row from left to right, 10-19
             // the second row, 20-29 the third and 30-39 the bottom. Restart's layout relies on
             // this order, and every slot must be filled before timer1 first ticks.
-            theGame[0] = picBox1;
-            theGame[1] = picBox2;
+            aliens[0] = picBox1;
+            aliens[1] = picBox2;
 
-            theGame[2] = picBox3;
-            theGame[3] = picBox4;
+            aliens[2] = picBox3;
+            aliens[3] = picBox4;
 
-            theGame[4] = picBox5;
-            theGame[5] = picBox6;
+            aliens[4] = picBox5;
+            aliens[5] = picBox6;
 
-            theGame[6] = picBox7;
-            theGame[7] = picBox8;
+            aliens[6] = picBox7;
+            aliens[7] = picBox8;
 
-            theGame[8] = picBox9;
-            theGame[9] = picBox10;
+            aliens[8] = picBox9;
+            aliens[9] = picBox10;
 
-            theGame[10] = picBox11;
-            theGame[11] = picBox12;
+            aliens[10] = picBox11;
+            aliens[11] = picBox12;
 
-            theGame[12] = picBox13;
-            theGame[13] = picBox14;
+            aliens[12] = picBox13;
+            aliens[13] = picBox14;
 
-            theGame[14] = picBox15;
-            theGame[15] = picBox16;
+            aliens[14] = picBox15;
+            aliens[15] = picBox16;
 
-            theGame[16] = picBox17;
-            theGame[17] = picBox18;
+            aliens[16] = picBox17;
+            aliens[17] = picBox18;
 
-            theGame[18] = picBox19;
-            theGame[19] = picBox20;
+            aliens[18] = picBox19;
+            aliens[19] = picBox20;
 
-            theGame[20] = picBox21;
-            theGame[21] = picBox22;
+            aliens[20] = picBox21;
+            aliens[21] = picBox22;
 
-            theGame[22] = picBox23;
-            theGame[23] = picBox24;
+            aliens[22] = picBox23;
+            aliens[23] = picBox24;
 
-            theGame[24] = picBox25;
-            theGame[25] = picBox26;
+            aliens[24] = picBox25;
+            aliens[25] = picBox26;
 
-            theGame[26] = picBox27;
-            theGame[27] = picBox28;
+            aliens[26] = picBox27;
+            aliens[27] = picBox28;
 
-            theGame[28] = picBox29;
-            theGame[29] = picBox30;
+            aliens[28] = picBox29;
+            aliens[29] = picBox30;
 
-            theGame[30] = picBox31;
-            theGame[31] = picBox32;
+            aliens[30] = picBox31;
+            aliens[31] = picBox32;
 
-            theGame[32] = picBox33;
-            theGame[33] = picBox34;
+            aliens[32] = picBox33;
+            aliens[33] = picBox34;
 
-            theGame[34] = picBox35;
-            theGame[35] = picBox36;
+            aliens[34] = picBox35;
+            aliens[35] = picBox36;
 
-            theGame[36] = picBox37;
-            theGame[37] = picBox38;
+            aliens[36] = picBox37;
+            aliens[37] = picBox38;
 
-            theGame[38] = picBox39;
-            theGame[39] = picBox40;
+            aliens[38] = picBox39;
+            aliens[39] = picBox40;
             }
 
         //controls length of time round id displayed when a new round is started
@@ -109,26 +109,25 @@ namespace SpaceInvaders
             // All forty boxes move on each 300 ms tick, hidden ones included, so the grid keeps
             // its shape as aliens are shot. A loss in AlienMove stops timer1, and the rest of the
             // boxes are then left where the loss or Restart put them.
-            for (int i=0; i < theGame.Length && timer1.Enabled; i++)
+            for (int i=0; i < aliens.Length && timer1.Enabled; i++)
                 AlienMove(i);
         }
 
         //controls left and right movement of ship and firing mechinism
         private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key codes are the raw values 37, 39 and 32. While paused nothing starts, but KeyUp
-            // still stops movement.
+            // While paused nothing starts, but KeyUp still stops movement.
             if (pause == 0)
             {
-                switch (e.KeyValue)
+                switch (e.KeyCode)
                 {
-                    case 37: //left arrow
+                    case Keys.Left:
                         timerMoveLeft.Enabled = true;
                         break;
-                    case 39://right arrow
+                    case Keys.Right:
                         timerMove.Enabled = true;
                         break;
-                    case 32: //Spacebar
+                    case Keys.Space:
                         // Only one player bullet exists, and a new shot is refused while
                         // timerBullet runs. The bullet starts centred on the ship horizontally, at
                         // the Top the last reset left it.
@@ -147,12 +146,12 @@ namespace SpaceInvaders
         //stops the ship's movement when an arrow key is released
         private void frmMain_KeyUp(object sender, KeyEventArgs e)
         {
-            switch (e.KeyValue)
+            switch (e.KeyCode)
             {
-                case 37://left arrow
+                case Keys.Left:
                     timerMoveLeft.Enabled = false;
                     break;
-                case 39://right arrow
+                case Keys.Right:
                     timerMove.Enabled = false;
                     break;
                 default:
@@ -184,14 +183,14 @@ namespace SpaceInvaders
             picBullet.Visible = true;
             picBullet.Top = picBullet.Top - 20;
 
-            for (int i=0; i < theGame.Length; i++)
+            for (int i=0; i < aliens.Length; i++)
             {
                 // Tests only the bullet's top-left corner against each visible alien's rectangle,
                 // inclusive on all sides.
-                if( picBullet.Left <= theGame[i].Left + theGame[i].Width && picBullet.Left >= theGame[i].Left && 
-                    picBullet.Top <= theGame[i].Top + theGame[i].Height && picBullet.Top >= theGame[i].Top && theGame[i].Visible == true)
+                if( picBullet.Left <= aliens[i].Left + aliens[i].Width && picBullet.Left >= aliens[i].Left && 
+                    picBullet.Top <= aliens[i].Top + aliens[i].Height && picBullet.Top >= aliens[i].Top && aliens[i].Visible == true)
                 {
-                    theGame[i].Visible = false;
+                    aliens[i].Visible = false;
                     picBullet.Visible = false;
                     // Returning the bullet to the ship's Top is where the next shot starts from.
                     picBullet.Top = picShip.Top;
@@ -323,19 +322,19 @@ namespace SpaceInvaders
                 // is 957 on a 1050-wide form. Every alien handled while a limit holds drops 51
                 // pixels and takes the new step: round 1 gives 5 + 3 = 8, round 2 gives 11.
                 move = (5 + (3 * roundNumber));
-                theGame[position].Top = theGame[position].Top + 51;
+                aliens[position].Top = aliens[position].Top + 51;
             }
             else if (picBox40.Left >= this.Width - 93)
             {
                 move = (-5 - (3 * roundNumber));
-                theGame[position].Top = theGame[position].Top + 51;
+                aliens[position].Top = aliens[position].Top + 51;
             }
             // move keeps its old value between edges, so a new round's speed applies from the
             // first edge reached.
-            theGame[position].Left = theGame[position].Left + move;
+            aliens[position].Left = aliens[position].Left + move;
 
             //if any enemy gets to the same level as PlayerShip, game ends and restart conditions are presented
-            if (theGame[position].Image != null && theGame[position].Visible == true && theGame[position].Top + 45 >= picShip.Top)
+            if (aliens[position].Image != null && aliens[position].Visible == true && aliens[position].Top + 45 >= picShip.Top)
             {
                 // Triggers when a visible alien's bottom (Top + 45) reaches the ship's Top, so shot
                 // aliens do not count. The bottom row starts at 168 and must reach 466 against a
@@ -358,12 +357,12 @@ namespace SpaceInvaders
             }
             //this will control random attacks against the player during the game
 
-            if (theGame[position].Image != null && theGame[position].Visible == true && randomShot == 10 && enemyAttack == 0)
+            if (aliens[position].Image != null && aliens[position].Visible == true && randomShot == 10 && enemyAttack == 0)
             {
                 // The shot appears near the firing alien's lower left. enemyAttack = 1 stops any
                 // other alien firing until the shot leaves the form or hits.
-                picEnemyShot.Top = theGame[position].Top + 36;
-                picEnemyShot.Left = theGame[position].Left + 12;
+                picEnemyShot.Top = aliens[position].Top + 36;
+                picEnemyShot.Left = aliens[position].Left + 12;
                 picEnemyShot.Visible = true;
                 enemyAttack = 1;
                 enemyBulletTimer.Enabled = true;
@@ -376,37 +375,37 @@ namespace SpaceInvaders
             // later.
             timer1.Enabled = false;
             pause = 1;
-            for (int i = 0; i < theGame.Length; i++)
+            for (int i = 0; i < aliens.Length; i++)
             {
                 picShip.Left = 1024 / 2;
                 lblScore.Text = "Score: " + score;
-                theGame[i].Visible = true;
+                aliens[i].Visible = true;
 
                 // Rows follow the index order set on load: the column is i modulo 10, Left = 16 +
                 // 64 × column, and the Tops are 12, 64, 115 and 168. For example, i = 23 lands at
                 // Top 115, Left 208.
                 if (i >= 0 && i <= 9)
                 {
-                    theGame[i].Top = 12;
-                    theGame[i].Left = 16 + (64 * i);
+                    aliens[i].Top = 12;
+                    aliens[i].Left = 16 + (64 * i);
                 }
 
                 if (i >= 10 && i <= 19)
                 {
-                    theGame[i].Top = 64;
-                    theGame[i].Left = 16 + (64 * (i - 10));
+                    aliens[i].Top = 64;
+                    aliens[i].Left = 16 + (64 * (i - 10));
                 }
 
                 if (i >= 20 && i <= 29)
                 {
-                    theGame[i].Top = 64 + (51);
-                    theGame[i].Left = 16 + (64 * (i - 20));
+                    aliens[i].Top = 64 + (51);
+                    aliens[i].Left = 16 + (64 * (i - 20));
                 }
 
                 if (i >= 30 && i <= 39)
                 {
-                    theGame[i].Top = 64 + (104);
-                    theGame[i].Left = 16 + (64 * (i - 30));
+                    aliens[i].Top = 64 + (104);
+                    aliens[i].Left = 16 + (64 * (i - 30));
                 }
             }
 
