@@ -18,7 +18,7 @@ namespace spaceinvaders
         Texture2D enemybullet;
         Texture2D menu1, menu2, menu3;
         Texture2D[] invader = new Texture2D[5];
-        Texture2D texture, menu, win, lose,pausa,istruzione,bonus;
+        Texture2D sfondo, menu, win, lose,pausa,istruzione,bonus;
         GraphicsDeviceManager graphics;        
         SpriteBatch spriteBatch;
         Texture2D ship;
@@ -57,22 +57,22 @@ namespace spaceinvaders
         string bonusvisible = "YES";
         int rows = 5;
         int cols = 10;
-        int f = 0;
-        int p = 0;
-        int l = 0;
-        int m = 3;
-        int u = 3;
-        int g1 = 0;
+        int uccisi = 0;
+        int punteggio = 0;
+        int bonuscolpito = 0;
+        int iconevite = 3;
+        int vite = 3;
+        int colpimattone1 = 0;
         int sopra = 0;
         int sotto = 0;
-        int g2 = 0;
-        int g3 = 0;
-        int g4 = 0;
+        int colpimattone2 = 0;
+        int colpimattone3 = 0;
+        int colpimattone4 = 0;
         int numeroMenu;
-        int[] vett = new int[3];
-        int num = 0;
-        int[] vett1 = new int[3];
-        int t = 0;
+        int[] colonnesparo = new int[3];
+        int contatorepunteggi = 0;
+        int[] righesparo = new int[3];
+        int contatoremenu = 0;
         Random random = new Random();
         bool Start = true;
         bool pause = false;
@@ -105,7 +105,7 @@ namespace spaceinvaders
         {
             backgroundMusic = Content.Load<Song>("Space invaders remix");
             spriteBatch = new SpriteBatch(GraphicsDevice);
-            texture = Content.Load<Texture2D>("sfondo");
+            sfondo = Content.Load<Texture2D>("sfondo");
             menu = Content.Load<Texture2D>("menu");
             menu1 = Content.Load<Texture2D>("menu1");
             menu2 = Content.Load<Texture2D>("menu2");
@@ -266,7 +266,7 @@ namespace spaceinvaders
         {
            
 
-            if (num == 1 && File.Exists("spaceinvaders.txt"))
+            if (contatorepunteggi == 1 && File.Exists("spaceinvaders.txt"))
             {
                 Process myProcess = new Process();
                 myProcess.EnableRaisingEvents = false;
@@ -283,14 +283,8 @@ namespace spaceinvaders
            
             for (int i = 0; i < 3; i++)
             {
-                int x = i;
-                int y = i;
-                int m = random.Next(0, 10);
-                vett[x] = m;
-                int n =random.Next(0, 5);
-                vett1[y] = n;
-                x++;
-                y++;
+                colonnesparo[i] = random.Next(0, 10);
+                righesparo[i] = random.Next(0, 5);
             }
 
 
@@ -316,22 +310,22 @@ namespace spaceinvaders
                 
                  if (keyboard.IsKeyDown(Keys.Down))
                 {
-                    t = t + 10;
-                    if (t == 100)
+                    contatoremenu = contatoremenu + 10;
+                    if (contatoremenu == 100)
                     {
                         numeroMenu = numeroMenu + 1;
-                        t = 0;
+                        contatoremenu = 0;
                     }
                     if (numeroMenu == 4)
                         numeroMenu = 1;
                 }
                  if (keyboard.IsKeyDown(Keys.Up))
                 {
-                    t = t - 10;
-                    if (t == -100)
+                    contatoremenu = contatoremenu - 10;
+                    if (contatoremenu == -100)
                     {
                         numeroMenu = numeroMenu - 1;
-                        t = 0;
+                        contatoremenu = 0;
                     }
                     if (numeroMenu == 0)
                         numeroMenu = 3;
@@ -353,10 +347,10 @@ namespace spaceinvaders
 
 
            
-            int right = GraphicsDevice.Viewport.Width - 0;
-            int nonscende = 0;
+            int right = GraphicsDevice.Viewport.Width;
+            int left = 0;
 
-            if (pause==false && istruzion==false && Start==false && numeroMenu==1 && u>0) { 
+            if (pause==false && istruzion==false && Start==false && numeroMenu==1 && vite>0) { 
 
             for (int i = 0; i < rows; i++)
             {
@@ -378,14 +372,12 @@ namespace spaceinvaders
 
                 for (int i = 0; i < 3; i++)
                 {
-                    int x = i;
-                    int y = i;
                     if (ora.Seconds % 3 == 0 && enemybulletvisible == "NO")
                     {
-                        if (invaderalive[vett1[x], vett[y]] == "YES")
+                        if (invaderalive[righesparo[i], colonnesparo[i]] == "YES")
                         {
-                            rectenemybullet.X = rectinvader[vett1[x], vett[y]].X;
-                            rectenemybullet.Y = rectinvader[vett1[x], vett[y]].Y;
+                            rectenemybullet.X = rectinvader[righesparo[i], colonnesparo[i]].X;
+                            rectenemybullet.Y = rectinvader[righesparo[i], colonnesparo[i]].Y;
                             enemybulletvisible = "YES";
                         }
                     }
@@ -407,7 +399,7 @@ namespace spaceinvaders
 
 
 
-                string g = "NO";
+                string bordo = "NO";
 
             for (int i = 0; i < rows; i++)
             {
@@ -419,22 +411,22 @@ namespace spaceinvaders
                             {
                                 direction = "LEFT";
 
-                                g = "Y";
+                                bordo = "Y";
 
                             }
 
-                            if (rectinvader[i, j].X < nonscende)
+                            if (rectinvader[i, j].X < left)
                             {
                                 direction = "RIGHT";
 
-                                g = "Y";
+                                bordo = "Y";
 
 
                             }
 
                             //invader alla nave: partita persa
                             if (rectinvader[i, j].Y + rectinvader[i, j].Height > rectship.Y)
-                                u = 0;
+                                vite = 0;
                     }
 
                 }
@@ -444,7 +436,7 @@ namespace spaceinvaders
 
 
 
-                if (g.Equals("Y"))
+                if (bordo.Equals("Y"))
                     {
                         for (int i = 0; i < rows; i++)
                         {
@@ -514,9 +506,9 @@ namespace spaceinvaders
                  
                 
 
-                if (rectship.X < nonscende)
+                if (rectship.X < left)
                 {
-                    rectship.X = nonscende;
+                    rectship.X = left;
 
                 }
 
@@ -532,14 +524,14 @@ namespace spaceinvaders
                     bulletvisible = "NO";
                     bonusvisible = "NO";
 
-                    l++;
+                    bonuscolpito++;
 
                 }
 
-                if (l == 1)
+                if (bonuscolpito == 1)
                 {
-                    p = p + 1000;
-                    l++;
+                    punteggio = punteggio + 1000;
+                    bonuscolpito++;
                 }
 
                 //intersezione bulletEnemy e ship
@@ -547,35 +539,35 @@ namespace spaceinvaders
                 {
 
                     enemybulletvisible = "NO";
-                    u = u - 1;
-                    if(u==0)
+                    vite = vite - 1;
+                    if(vite==0)
                     {
                         StreamWriter outputFile = new StreamWriter("spaceinvaders.txt", true);
                         using (outputFile)
-                            outputFile.WriteLine(p);
+                            outputFile.WriteLine(punteggio);
                     }
-                    m = m - 1;
+                    iconevite = iconevite - 1;
                    
                 }
             
 
 
                 //bulletEnemy intersezione mattone1 prima botta
-                if (rectenemybullet.Intersects(rectmattone1) && enemybulletvisible == "YES" && g1 == 0)
+                if (rectenemybullet.Intersects(rectmattone1) && enemybulletvisible == "YES" && colpimattone1 == 0)
                 {
 
                     enemybulletvisible = "NO";
                     sopra++;
-                    g1++;
+                    colpimattone1++;
 
                 }
                 //bullet intersezione mattone1 prima botta
 
-                if (rectbullet.Intersects(rectmattone1) && bulletvisible == "YES" && g1 == 0)
+                if (rectbullet.Intersects(rectmattone1) && bulletvisible == "YES" && colpimattone1 == 0)
                 {
                     bulletvisible = "NO";
                     sotto++;
-                    g1++;
+                    colpimattone1++;
 
 
 
@@ -585,21 +577,21 @@ namespace spaceinvaders
                 
                 
                 //bullet intersezione mattone1 seconda botta
-                if (rectbullet.Intersects(rectmattone1b) && bulletvisible == "YES" && g1 == 1)
+                if (rectbullet.Intersects(rectmattone1b) && bulletvisible == "YES" && colpimattone1 == 1)
                 {
                     bulletvisible = "NO";
-                    g1++;
+                    colpimattone1++;
 
 
 
                 }
 
                 //enemybullet intersezione mattone1 seconda botta
-                if (rectenemybullet.Intersects(rectmattone1b) && enemybulletvisible == "YES" && g1 == 1)
+                if (rectenemybullet.Intersects(rectmattone1b) && enemybulletvisible == "YES" && colpimattone1 == 1)
                 {
 
                     enemybulletvisible = "NO";
-                    g1++;
+                    colpimattone1++;
                 }
 
                 
@@ -609,20 +601,20 @@ namespace spaceinvaders
 
 
                 //bulletEnemy intersezione mattone2
-                if (rectenemybullet.Intersects(rectmattone2) && enemybulletvisible == "YES" && g2 == 0)
+                if (rectenemybullet.Intersects(rectmattone2) && enemybulletvisible == "YES" && colpimattone2 == 0)
                 {
 
 
                     enemybulletvisible = "NO";
-                    g2++;
+                    colpimattone2++;
 
                 }
                 //bullet intersezione mattone2 prima botta
 
-                if (rectbullet.Intersects(rectmattone2) && bulletvisible == "YES" && g2 == 0)
+                if (rectbullet.Intersects(rectmattone2) && bulletvisible == "YES" && colpimattone2 == 0)
                 {
                     bulletvisible = "NO";
-                    g2++;
+                    colpimattone2++;
 
 
 
@@ -631,41 +623,41 @@ namespace spaceinvaders
                 
 
                 //bullet intersezione mattone2 seconda botta
-                if (rectbullet.Intersects(rectmattone2a) && bulletvisible == "YES"&& g2==1)
+                if (rectbullet.Intersects(rectmattone2a) && bulletvisible == "YES"&& colpimattone2==1)
                 {
                     bulletvisible = "NO";
-                    g2++;
+                    colpimattone2++;
 
 
 
                 }
 
                 //enemybullet intersezione mattone2 seconda botta
-                if (rectenemybullet.Intersects(rectmattone2a) && enemybulletvisible == "YES" && g2 == 1)
+                if (rectenemybullet.Intersects(rectmattone2a) && enemybulletvisible == "YES" && colpimattone2 == 1)
                 {
 
                     enemybulletvisible = "NO";
-                    g2++;
+                    colpimattone2++;
                 }
 
 
 
 
                 //bulletEnemy intersezione mattone3
-                if (rectenemybullet.Intersects(rectmattone3) && enemybulletvisible == "YES" && g3 == 0)
+                if (rectenemybullet.Intersects(rectmattone3) && enemybulletvisible == "YES" && colpimattone3 == 0)
                 {
 
 
                     enemybulletvisible = "NO";
-                    g3++;
+                    colpimattone3++;
 
                 }
                 //bullet intersezione mattone3 prima botta
 
-                if (rectbullet.Intersects(rectmattone3) && bulletvisible == "YES" && g3 == 0)
+                if (rectbullet.Intersects(rectmattone3) && bulletvisible == "YES" && colpimattone3 == 0)
                 {
                     bulletvisible = "NO";
-                    g3++;
+                    colpimattone3++;
 
 
 
@@ -674,21 +666,21 @@ namespace spaceinvaders
                 
 
                 //bullet intersezione mattone3 seconda botta
-                if (rectbullet.Intersects(rectmattone3a) && bulletvisible == "YES"&& g3==1)
+                if (rectbullet.Intersects(rectmattone3a) && bulletvisible == "YES"&& colpimattone3==1)
                 {
                     bulletvisible = "NO";
-                    g3++;
+                    colpimattone3++;
 
 
 
                 }
 
                 //enemybullet intersezione mattone3 seconda botta
-                if (rectenemybullet.Intersects(rectmattone3a) && enemybulletvisible == "YES" && g3 == 1)
+                if (rectenemybullet.Intersects(rectmattone3a) && enemybulletvisible == "YES" && colpimattone3 == 1)
                 {
 
                     enemybulletvisible = "NO";
-                    g3++;
+                    colpimattone3++;
                 }
 
 
@@ -696,20 +688,20 @@ namespace spaceinvaders
 
 
                 //bulletEnemy intersezione mattone 4
-                if (rectenemybullet.Intersects(rectmattone4) && enemybulletvisible == "YES" && g4 == 0)
+                if (rectenemybullet.Intersects(rectmattone4) && enemybulletvisible == "YES" && colpimattone4 == 0)
                 {
 
 
                     enemybulletvisible = "NO";
-                    g4++;
+                    colpimattone4++;
 
                 }
                 //bullet intersezione mattone4 prima botta
 
-                if (rectbullet.Intersects(rectmattone4) && bulletvisible == "YES" && g4 == 0)
+                if (rectbullet.Intersects(rectmattone4) && bulletvisible == "YES" && colpimattone4 == 0)
                 {
                     bulletvisible = "NO";
-                    g4++;
+                    colpimattone4++;
 
 
 
@@ -718,21 +710,21 @@ namespace spaceinvaders
                
 
                 //bullet intersezione mattone4 seconda botta
-                if (rectbullet.Intersects(rectmattone4a) && bulletvisible == "YES"&& g4==1)
+                if (rectbullet.Intersects(rectmattone4a) && bulletvisible == "YES"&& colpimattone4==1)
                 {
                     bulletvisible = "NO";
-                    g4++;
+                    colpimattone4++;
 
 
 
                 }
 
                 //enemybullet intersezione mattone4 seconda botta
-                if (rectenemybullet.Intersects(rectmattone4a) && enemybulletvisible == "YES" && g4 == 1)
+                if (rectenemybullet.Intersects(rectmattone4a) && enemybulletvisible == "YES" && colpimattone4 == 1)
                 {
 
                     enemybulletvisible = "NO";
-                    g4++;
+                    colpimattone4++;
                 }
 
 
@@ -750,14 +742,14 @@ namespace spaceinvaders
                             //invader intersezione blocco
                             if (rectmattone1.Intersects(rectinvader[i, j]))
                             {
-                                g1 = g1 + 2;
+                                colpimattone1 = colpimattone1 + 2;
                                 
 
                             }
 
                             if (rectmattone1a.Intersects(rectinvader[i, j]))
                             {
-                                g1 = g1 + 2;
+                                colpimattone1 = colpimattone1 + 2;
 
 
                             }
@@ -765,14 +757,14 @@ namespace spaceinvaders
 
                             if (rectmattone2.Intersects(rectinvader[i, j]))
                             {
-                                g2 = g2 + 2;
+                                colpimattone2 = colpimattone2 + 2;
 
 
                             }
 
                             if (rectmattone2a.Intersects(rectinvader[i, j]))
                             {
-                                g2 = g2 + 2;
+                                colpimattone2 = colpimattone2 + 2;
 
 
                             }
@@ -780,28 +772,28 @@ namespace spaceinvaders
 
                             if (rectmattone3.Intersects(rectinvader[i, j]))
                             {
-                                g3 = g3 + 2;
+                                colpimattone3 = colpimattone3 + 2;
                                 
 
                             }
 
                             if (rectmattone3a.Intersects(rectinvader[i, j]))
                             {
-                                g3 = g3 + 2;
+                                colpimattone3 = colpimattone3 + 2;
 
 
                             }
 
                             if (rectmattone4.Intersects(rectinvader[i, j]))
                             {
-                                g4 = g4 + 2;
+                                colpimattone4 = colpimattone4 + 2;
                                 
 
                             }
 
                             if (rectmattone4a.Intersects(rectinvader[i, j]))
                             {
-                                g4 = g4 + 2;
+                                colpimattone4 = colpimattone4 + 2;
 
 
                             }
@@ -831,7 +823,7 @@ namespace spaceinvaders
                                 {
                                     bulletvisible = "NO";
                                     invaderalive[i, j] = "NO";
-                                    f++;
+                                    uccisi++;
 
 
 
@@ -839,256 +831,256 @@ namespace spaceinvaders
                                     if (invaderalive[4, 0] == "NO" && rectbullet.Intersects(rectinvader[4, 0]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 1] == "NO" && rectbullet.Intersects(rectinvader[4, 1]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 2] == "NO" && rectbullet.Intersects(rectinvader[4, 2]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 3] == "NO" && rectbullet.Intersects(rectinvader[4, 3]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 4] == "NO" && rectbullet.Intersects(rectinvader[4, 4]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 5] == "NO" && rectbullet.Intersects(rectinvader[4, 5]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 6] == "NO" && rectbullet.Intersects(rectinvader[4, 6]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 7] == "NO" && rectbullet.Intersects(rectinvader[4, 7]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 8] == "NO" && rectbullet.Intersects(rectinvader[4, 8]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[4, 9] == "NO" && rectbullet.Intersects(rectinvader[4, 9]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 0] == "NO" && rectbullet.Intersects(rectinvader[3, 0]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 1] == "NO" && rectbullet.Intersects(rectinvader[3, 1]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 2] == "NO" && rectbullet.Intersects(rectinvader[3, 2]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 3] == "NO" && rectbullet.Intersects(rectinvader[3, 3]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 4] == "NO" && rectbullet.Intersects(rectinvader[3, 4]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 5] == "NO" && rectbullet.Intersects(rectinvader[3, 5]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 6] == "NO" && rectbullet.Intersects(rectinvader[3, 6]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 7] == "NO" && rectbullet.Intersects(rectinvader[3, 7]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 8] == "NO" && rectbullet.Intersects(rectinvader[3, 8]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
                                     if (invaderalive[3, 9] == "NO" && rectbullet.Intersects(rectinvader[3, 9]) == true)
                                     {
 
-                                        p = p + 100;
+                                        punteggio = punteggio + 100;
                                     }
 
                                     if (invaderalive[2, 0] == "NO" && rectbullet.Intersects(rectinvader[2, 0]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 1] == "NO" && rectbullet.Intersects(rectinvader[2, 1]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 2] == "NO" && rectbullet.Intersects(rectinvader[2, 2]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 3] == "NO" && rectbullet.Intersects(rectinvader[2, 3]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 4] == "NO" && rectbullet.Intersects(rectinvader[2, 4]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 5] == "NO" && rectbullet.Intersects(rectinvader[2, 5]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 6] == "NO" && rectbullet.Intersects(rectinvader[2, 6]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 7] == "NO" && rectbullet.Intersects(rectinvader[2, 7]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 8] == "NO" && rectbullet.Intersects(rectinvader[2, 8]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[2, 9] == "NO" && rectbullet.Intersects(rectinvader[2, 9]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
 
                                     if (invaderalive[1, 0] == "NO" && rectbullet.Intersects(rectinvader[1, 0]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 9] == "NO" && rectbullet.Intersects(rectinvader[1, 9]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 1] == "NO" && rectbullet.Intersects(rectinvader[1, 1]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 2] == "NO" && rectbullet.Intersects(rectinvader[1, 2]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 3] == "NO" && rectbullet.Intersects(rectinvader[1, 3]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 4] == "NO" && rectbullet.Intersects(rectinvader[1, 4]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 5] == "NO" && rectbullet.Intersects(rectinvader[1, 5]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 6] == "NO" && rectbullet.Intersects(rectinvader[1, 6]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 7] == "NO" && rectbullet.Intersects(rectinvader[1, 7]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
                                     if (invaderalive[1, 8] == "NO" && rectbullet.Intersects(rectinvader[1, 8]) == true)
                                     {
 
-                                        p = p + 200;
+                                        punteggio = punteggio + 200;
                                     }
 
 
                                     if (invaderalive[0, 0] == "NO" && rectbullet.Intersects(rectinvader[0, 0]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 1] == "NO" && rectbullet.Intersects(rectinvader[0, 1]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 2] == "NO" && rectbullet.Intersects(rectinvader[0, 2]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 3] == "NO" && rectbullet.Intersects(rectinvader[0, 3]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 4] == "NO" && rectbullet.Intersects(rectinvader[0, 4]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 5] == "NO" && rectbullet.Intersects(rectinvader[0, 5]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 6] == "NO" && rectbullet.Intersects(rectinvader[0, 6]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 7] == "NO" && rectbullet.Intersects(rectinvader[0, 7]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 8] == "NO" && rectbullet.Intersects(rectinvader[0, 8]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
                                     if (invaderalive[0, 9] == "NO" && rectbullet.Intersects(rectinvader[0, 9]) == true)
                                     {
 
-                                        p = p + 400;
+                                        punteggio = punteggio + 400;
                                     }
 
 
@@ -1113,52 +1105,52 @@ namespace spaceinvaders
 
                 //level up
 
-                int j1 = 0;
+                int invadervivi = 0;
                 for (int i = 0; i < rows; i++)
                 {
                     for (int j = 0; j < cols; j++)
                     {
                         if (invaderalive[i, j].Equals("YES"))
-                            j1++;
+                            invadervivi++;
                     }
                 }
 
-                if (f == 49)
+                if (uccisi == 49)
                     invaderspeed = 17;
 
-                if ((f > 40 && f < 48))
+                if ((uccisi > 40 && uccisi < 48))
                 {
                     invaderspeed = 12;
 
                 }
 
-                if ((f > 30 && f < 39))
+                if ((uccisi > 30 && uccisi < 39))
                 {
                     invaderspeed = 10;
 
                 }
 
 
-                if ((f > 20 && f < 29))
+                if ((uccisi > 20 && uccisi < 29))
                 {
                     invaderspeed = 9;
 
                 }
 
-                if ((f > 10 && f < 19))
+                if ((uccisi > 10 && uccisi < 19))
                 {
                     invaderspeed = 8;
 
                 }
 
-                if ((f > 6 && f < 9))
+                if ((uccisi > 6 && uccisi < 9))
                 {
                     invaderspeed = 7;
 
 
                 }
 
-                if ((f > 1 && f < 5))
+                if ((uccisi > 1 && uccisi < 5))
                 {
                     invaderspeed = 6;
 
@@ -1187,7 +1179,7 @@ namespace spaceinvaders
 
             if(keyboard.IsKeyDown(Keys.Back))
             {
-                num = 0;
+                contatorepunteggi = 0;
                 numeroMenu = 1;
                 Start = true;
                 pause = false;
@@ -1234,7 +1226,7 @@ namespace spaceinvaders
                 if (Start==false)
                 {
 
-                    spriteBatch.Draw(texture, GraphicsDevice.Viewport.Bounds, Color.White);
+                    spriteBatch.Draw(sfondo, GraphicsDevice.Viewport.Bounds, Color.White);
                 }
 
                 
@@ -1264,7 +1256,7 @@ namespace spaceinvaders
                 if (Start == false && pause == false)
                 {
 
-                    num= num + 1;
+                    contatorepunteggi= contatorepunteggi + 1;
                 }
             }
             
@@ -1275,7 +1267,7 @@ namespace spaceinvaders
 
                
 
-                spriteBatch.Draw(texture, GraphicsDevice.Viewport.Bounds, Color.White);
+                spriteBatch.Draw(sfondo, GraphicsDevice.Viewport.Bounds, Color.White);
 
                 for (int i = 0; i < rows; i++)
                 {
@@ -1290,55 +1282,55 @@ namespace spaceinvaders
 
                 spriteBatch.Draw(ship, rectship, Color.White);
 
-                if(u==3 || m==3)
+                if(vite==3 || iconevite==3)
                     spriteBatch.Draw(vita1, rectvita1, Color.White);
 
-                if (u == 3 || m>1)
+                if (vite == 3 || iconevite>1)
                     spriteBatch.Draw(vita2, rectvita2, Color.White);
 
-                if (u == 3 || m>0)
+                if (vite == 3 || iconevite>0)
                     spriteBatch.Draw(vita3, rectvita3, Color.White);
 
                 
 
-                if (g1 == 0)
+                if (colpimattone1 == 0)
                 {
                     spriteBatch.Draw(mattone1, rectmattone1, Color.White);
                 }
                 
 
-                if (g2 == 0)
+                if (colpimattone2 == 0)
                 {
                     spriteBatch.Draw(mattone2, rectmattone2, Color.White);
                 }
 
-                if (g3 == 0)
+                if (colpimattone3 == 0)
                 {
                     spriteBatch.Draw(mattone3, rectmattone3, Color.White);
                 }
 
-                if (g4 == 0)
+                if (colpimattone4 == 0)
                 {
                     spriteBatch.Draw(mattone4, rectmattone4, Color.White);
                 }
 
 
-                if (g1 == 1)
+                if (colpimattone1 == 1)
                 {
                     spriteBatch.Draw(mattone1a, rectmattone1a, Color.White);
                 }
 
-                if (g2 == 1)
+                if (colpimattone2 == 1)
                 {
                     spriteBatch.Draw(mattone2a, rectmattone2a, Color.White);
                 }
 
-                if (g3 == 1)
+                if (colpimattone3 == 1)
                 {
                     spriteBatch.Draw(mattone3a, rectmattone3a, Color.White);
                 }
 
-                if (g4 == 1)
+                if (colpimattone4 == 1)
                 {
                     spriteBatch.Draw(mattone4a, rectmattone4a, Color.White);
                 }
@@ -1372,29 +1364,29 @@ namespace spaceinvaders
 
 
                 spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "SCORE: ", new Vector2(10, 10), Color.LawnGreen);
-                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + p, new Vector2(80, 10), Color.White);
+                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + punteggio, new Vector2(80, 10), Color.White);
                 spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont2"), "INVADER ALIVE ", new Vector2(650, 10), Color.LawnGreen);
-                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont2"), " " + (50 - f), new Vector2(750, 10), Color.LightGreen);
+                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont2"), " " + (50 - uccisi), new Vector2(750, 10), Color.LightGreen);
 
-                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "VITE "+ u, new Vector2(450, 450), Color.LawnGreen);
+                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "VITE "+ vite, new Vector2(450, 450), Color.LawnGreen);
 
 
-                if (f == 50)
+                if (uccisi == 50)
                 {
                     spriteBatch.Draw(win, GraphicsDevice.Viewport.Bounds, Color.White);
 
                     spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "SCORE: ", new Vector2(300, 400), Color.Black);
-                    spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + p, new Vector2(400, 400), Color.Black);
+                    spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + punteggio, new Vector2(400, 400), Color.Black);
 
                 }
 
 
-                if (u == 0)
+                if (vite == 0)
                  {
                     spriteBatch.Draw(lose, GraphicsDevice.Viewport.Bounds, Color.White);
 
                     spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "SCORE: ", new Vector2(300, 400), Color.White);
-                    spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + p, new Vector2(400, 400), Color.White);
+                    spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + punteggio, new Vector2(400, 400), Color.White);
 
                 }
 
@@ -1413,7 +1405,7 @@ namespace spaceinvaders
                                 spriteBatch.Draw(lose, GraphicsDevice.Viewport.Bounds, Color.White);
 
                                 spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "SCORE: ", new Vector2(300, 400), Color.White);
-                                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + p, new Vector2(400, 400), Color.White);
+                                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + punteggio, new Vector2(400, 400), Color.White);
 
                             }
 
@@ -1440,9 +1432,9 @@ namespace spaceinvaders
 
 
                 spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), "SCORE: ", new Vector2(10, 10), Color.LawnGreen);
-                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + p, new Vector2(80, 10), Color.Black);
+                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont1"), " " + punteggio, new Vector2(80, 10), Color.Black);
                 spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont2"), "INVADER ALIVE ", new Vector2(650, 10), Color.LawnGreen);
-                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont2"), " " + (50 - f), new Vector2(750, 10), Color.LightGreen);
+                spriteBatch.DrawString(Content.Load<SpriteFont>("SpriteFont2"), " " + (50 - uccisi), new Vector2(750, 10), Color.LightGreen);
 
                
 
