@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 partial class Module1
 {
 
-internal static unsafe void dyq(Barrier* c)
+internal static unsafe void initBarrier(Barrier* c)
 {
 sbyte* objectptr=(sbyte*)c;
 for(int row=0;row<6;row++)
@@ -49,7 +49,7 @@ float num;
 num =(sqrtf(_X));
 return num;
 }
-internal static unsafe void dyt(Game* c)
+internal static unsafe void initGame(Game* c)
 {
 int* objectptr=(int*)c;
 int* ptr = objectptr + 3;
@@ -78,9 +78,9 @@ int* ptr8=objectptr8+9;
 int* objectptr9=(int*)c;
 int* ptr9=objectptr9+10;
 *ptr9=4;
-dyy(c);
+newWave(c);
 }
-internal static unsafe bool dyu(Game* c, int e)
+internal static unsafe bool columnDead(Game* c, int e)
 {
 int* objectptr=(int*)c;
 for(int m=0;m<5;m++)
@@ -91,7 +91,7 @@ if(((*ptr>>4)&1)==0)
 }
 return true;
 }
-internal static unsafe bool dyv(Game* c, int e)
+internal static unsafe bool rowDead(Game* c, int e)
 {
 int* objectptr=(int*)c;
 for(int m=0;m<10;m++)
@@ -102,7 +102,7 @@ if(((*ptr>>4)&1)==0)
 }
 return true;
 }
-internal static unsafe bool dyw(Game* c)
+internal static unsafe bool allDead(Game* c)
 {
 int* objectptr=(int*)c;
 for(int row=0;row<5;row++)
@@ -116,30 +116,30 @@ if(((*ptr>>4)&1)==0)
 }
 return true;
 }
-internal static unsafe bool dyx(Game* c)
+internal static unsafe bool updateLiveBounds(Game* c)
 {
-if(dyw(c))
+if(allDead(c))
 {return true;}
 int* objectptr=(int*)c;
-while(dyu(c,objectptr[7])&&objectptr[7]<objectptr[8])
+while(columnDead(c,objectptr[7])&&objectptr[7]<objectptr[8])
 {
 objectptr[7]=objectptr[7]+1;
 }
-while(dyu(c,objectptr[8])&&objectptr[8]>objectptr[7])
+while(columnDead(c,objectptr[8])&&objectptr[8]>objectptr[7])
 {
 objectptr[8]=objectptr[8]-1;
 }
-while(dyv(c,objectptr[9])&&objectptr[9]<objectptr[10])
+while(rowDead(c,objectptr[9])&&objectptr[9]<objectptr[10])
 {
 objectptr[9]=objectptr[9]+1;
 }
-while(dyv(c,objectptr[10])&&objectptr[10]>objectptr[9])
+while(rowDead(c,objectptr[10])&&objectptr[10]>objectptr[9])
 {
 objectptr[10]=objectptr[10]-1;
 }
 return false;
 }
-internal static unsafe void dyy(Game* c)
+internal static unsafe void newWave(Game* c)
 {
 int* objectptr=(int*)c;
 for(int e=0;e<5;e++)
@@ -178,7 +178,7 @@ objectptr[3]=objectptr[3]+1;
 if(objectptr[3] > 5)
 {objectptr[6]=objectptr[6]+objectptr[0]*16;}
 }
-internal static unsafe Explosion* dza(Explosion* c)
+internal static unsafe Explosion* initExplosion(Explosion* c)
 {
 int* objectptr=(int*)c;
 int* ptr = objectptr + 2;
@@ -187,7 +187,7 @@ Explosion* result;
 result = c;
 return result;
 }
-internal static unsafe Missile* dzb(Missile* c)
+internal static unsafe Missile* initMissile(Missile* c)
 {
 sbyte* objectptr=(sbyte*)c;
 sbyte* ptr=objectptr+0;
@@ -196,13 +196,13 @@ Missile* result;
 result = c;
 return result;
 }
-internal static unsafe void dzc(Gamepad* c, int n)
+internal static unsafe void pollGamepad(Gamepad* c, int n)
 {
 memset((void*)(((byte*)c)+16*n),0,16u);
 uint result;
 result =(XInputGetState(( uint)(n),(_XINPUT_STATE*)(((byte*)c)+16*n)));
 }
-internal static unsafe Invader* dzf(Invader* c)
+internal static unsafe Invader* initInvader(Invader* c)
 {
 int* objectptr=(int*)c;
 *objectptr = *objectptr & -17;
@@ -216,7 +216,7 @@ int previous=0;
 bool previousChanged=false;
 int changes=0;
 int repeats=0;
-RANDOM_STATE savedState=dzl();
+RANDOM_STATE savedState=getRandomState();
 for(int i=0;i<n+2;i++)
 {
 int value=(int)dzh(2u);
@@ -234,13 +234,13 @@ previousChanged=changed;
 }
 previous=value;
 }
-dzk(savedState);
+setRandomState(savedState);
 }
-internal static void dzk(RANDOM_STATE state)
+internal static void setRandomState(RANDOM_STATE state)
 {
 afi=state;
 }
-internal static RANDOM_STATE dzl()
+internal static RANDOM_STATE getRandomState()
 {
 RANDOM_STATE result;
 result = afi;
