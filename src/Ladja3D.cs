@@ -108,7 +108,7 @@ namespace SpaceInvaders
                  // sign: a steady reading of 0.3 adds -0.006 per update, so speed builds up while
                  // the device stays tilted. Readings within ±0.15 zero both speed and roll, so the
                  // ship stops at once, and an inactive sensor reads zero, so the ship stays put.
-                 hitrost.X += -smer.Y / 50; hitrost.Y += 0; hitrost.Z += 0;
+                 hitrost.X += -smer.Y / 50;
                  //Nagib v nevtralni legi
                  if (smer.Y < 0.15 && smer.Y > -0.15) { rotation = 0; hitrost.X = 0; }
                  else if (smer.Y > 0.15) { rotation = smer.Y; }
