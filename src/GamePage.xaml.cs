@@ -1,10 +1,10 @@
 /*
  * Runs the game screen: a GameTimer calls OnUpdate and OnDraw about 30 times a second while XNA
  * renders through the Silverlight page in sharing mode. OnNavigatedTo loads all assets, builds
- * seven enemy templates and calls zacetekIgre. zacetekIgre fills the wave list of formation
- * descriptors and builds the live formation from the front entry. Each update follows one path
- * chosen by shared flags: the wave path, the carrier fight inside it that feeds escort formations,
- * or the mini-boss fight after an even level's waves. Cooldowns and countdowns drop by fixed steps
+ * seven enemy templates and calls zacetekIgre. zacetekIgre has ustvariVal fill the wave list of
+ * formation descriptors and build the live formation from the front entry. Each update follows one
+ * path chosen by shared flags: the wave path, the carrier fight inside it that feeds escort
+ * formations, or the mini-boss fight after an even level's waves. Cooldowns and countdowns drop by fixed steps
  * per update, not by real elapsed time, and OnDraw reads the same flags.
  */
 using System;
@@ -404,6 +404,11 @@ namespace SpaceInvaders
                 nRondel -= tipNasprotnika;
 
             }
+
+            // The live formation is a new Formacija3D built from the front descriptor, with that
+            // descriptor's enemy count as the third argument; the local formacija hides the field.
+            // The descriptor stays in wave until its formation is cleared.
+            this.formacija = new Formacija3D(tempNasprotniki, wave[0].pot, wave[0].nasprotniki.Count, wave[0].tip, wave[0].formacija);
         }
 
 
@@ -430,14 +435,8 @@ namespace SpaceInvaders
             MediaPlayer.Play(introSong);
             MediaPlayer.Volume = 0.2f;
 
-            // Builds the wave list for the starting level.
+            // Builds the wave list for the starting level and the live formation from its front.
             ustvariVal(level);
-
-
-            // The live formation is a new Formacija3D built from the front descriptor, with that
-            // descriptor's enemy count as the third argument. The descriptor stays in wave until
-            // its formation is cleared.
-            formacija = new Formacija3D(tempNasprotniki, wave[0].pot, wave[0].nasprotniki.Count, wave[0].tip, wave[0].formacija);
         }
 
         void OnUpdate(object sender, GameTimerEventArgs e)
@@ -841,7 +840,6 @@ namespace SpaceInvaders
                                     level++;
                                     naslednjiLevelCas = TimeSpan.FromSeconds(1.5f);
                                     ustvariVal(level);
-                                    formacija = new Formacija3D(tempNasprotniki, wave[0].pot, wave[0].nasprotniki.Count, wave[0].tip, wave[0].formacija);
 
                                 }
                             }
@@ -873,7 +871,6 @@ namespace SpaceInvaders
                             listMetkov.Clear();
                             ladja.listMetkov.Clear();
                             ustvariVal(level);
-                            formacija = new Formacija3D(tempNasprotniki, wave[0].pot, wave[0].nasprotniki.Count, wave[0].tip, wave[0].formacija);
                         }
 
                         // Firing, bullet movement and the hit check all wait until mali.postavljen
